@@ -4,7 +4,6 @@ using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using SelroTro.Komponenty;
 using SelroTro.Komponenty.TreeList;
-using SelroTro.ModulBazowy;
 using SelroTro.Zwrotnica;
 
 namespace SelroTro.TerminalWersje
@@ -73,8 +72,8 @@ namespace SelroTro.TerminalWersje
                     string terminal = kolumny[2];
                     string ip = kolumny[3];
                     ContainerListViewItem item = lvTerminaleZaktualizowane.Items.Add(terminal);
-                    item.SubItems[(int)KolumnyTerminaleZaktualizowane.DataAktualizacji].Text = ip;
-                    item.SubItems[(int)KolumnyTerminaleZaktualizowane.Ip].Text = dataAktualizacji;
+                    item.SubItems[(int)KolumnyTerminaleZaktualizowane.DataAktualizacji].Text = dataAktualizacji;
+                    item.SubItems[(int)KolumnyTerminaleZaktualizowane.Ip].Text = ip;
                     item.Tag = magazynTerminalId;
                 }
             }
@@ -94,7 +93,7 @@ namespace SelroTro.TerminalWersje
             cbAplikacja.Text = _wersja.Aplikacja;
             bool wersjaZaktualizowana = (_wersja.Zaktualizowano == "T");
             chbZaktualizowano.Checked = wersjaZaktualizowana;
-            chbZaktualizowano.Enabled = !wersjaZaktualizowana;
+            chbZaktualizowano.Enabled &= !wersjaZaktualizowana;
             edDataWersji.ReadOnly = wersjaZaktualizowana;
             edNrWersji.ReadOnly = wersjaZaktualizowana;            
             edSciezkaDoWersji.ReadOnly = wersjaZaktualizowana;
