@@ -27,7 +27,7 @@ namespace SelroTro.TerminalWersje.Testy
         }
 
         [Fact]
-        public void ZwrocZaktualizowaneTerminale_TylkoTejWersjiAbezPlikuPusto()
+        public void ZwrocZaktualizowaneTerminale_TylkoTejWersjiABezPlikuPusto()
         {
             Assert.Empty(_serwis.ZwrocZaktualizowaneTerminale(1));
             File.WriteAllLines(PlikAktualizacji, new[] { "1|10|2026-12-01 10:15|TERM-01|192.0.2.11", "11|11|2026-12-02 09:00|TERM-02|192.0.2.12" });
