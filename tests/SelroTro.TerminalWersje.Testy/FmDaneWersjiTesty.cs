@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -14,7 +13,7 @@ namespace SelroTro.TerminalWersje.Testy
     public class FmDaneWersjiTesty : TestyNaPlikachDanych
     {
         private static readonly string[] WersjaNiezaktualizowana = { "5", "Skanowanie.exe", "1.0", "/wersje/1.0", "2026-12-01", "N" };
-        private readonly List<string> _zatwierdzoneOkna = new List<string>();
+        private int _zatwierdzoneOkna;
 
         [Fact]
         public void NowaWersja_ZapisanaPodNastepnymIdIOknoZamknieteZOK()
@@ -54,7 +53,7 @@ namespace SelroTro.TerminalWersje.Testy
                 fm.Close();
             });
 
-            Assert.Single(_zatwierdzoneOkna);
+            Assert.Equal(1, _zatwierdzoneOkna);
             Assert.Equal(DialogResult.Cancel, wynik);
             Assert.False(File.Exists(PlikWersji));
         }
@@ -106,7 +105,7 @@ namespace SelroTro.TerminalWersje.Testy
                 drzewo.SelectedNode = drzewo.Nodes[0].Nodes[0];
             });
 
-            Assert.Single(_zatwierdzoneOkna);
+            Assert.Equal(1, _zatwierdzoneOkna);
             Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), sciezka);
         }
 
@@ -165,7 +164,7 @@ namespace SelroTro.TerminalWersje.Testy
                 {
                     foreach (Form okno in Application.OpenForms.Cast<Form>().Where(f => f != fm).ToList())
                     {
-                        _zatwierdzoneOkna.Add(okno.Text);
+                        _zatwierdzoneOkna++;
                         wOknieModalnym?.Invoke(okno);
                         ((Button)okno.AcceptButton).PerformClick();
                     }

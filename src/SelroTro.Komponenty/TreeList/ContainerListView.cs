@@ -125,11 +125,9 @@ namespace SelroTro.Komponenty.TreeList
                 _lista = lista;
             }
 
-            public ColumnHeader Add(string tekst, int szerokosc, SortDataType typSortowania)
+            public void Add(string tekst, int szerokosc, SortDataType typSortowania)
             {
-                ColumnHeader kolumna = ((ListView)_lista).Columns.Add(tekst, szerokosc);
-                kolumna.Tag = typSortowania;
-                return kolumna;
+                ((ListView)_lista).Columns.Add(tekst, szerokosc).Tag = typSortowania;
             }
         }
 
