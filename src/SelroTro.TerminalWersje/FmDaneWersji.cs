@@ -143,24 +143,23 @@ namespace SelroTro.TerminalWersje
         //weryfikacja danych wejściowych formularza
         private bool WeryfikujDaneDoZapisu()
         {
-            ErrorProvider weryfikacjaDanych = _weryfikacjaDanych;
-            weryfikacjaDanych.SetError(edNrWersji, "");
-            weryfikacjaDanych.SetError(edSciezkaDoWersji, "");
-            weryfikacjaDanych.SetError(cbAplikacja, "");
+            _weryfikacjaDanych.SetError(edNrWersji, "");
+            _weryfikacjaDanych.SetError(edSciezkaDoWersji, "");
+            _weryfikacjaDanych.SetError(cbAplikacja, "");
             bool wszystkiePolaWypelnione = true;
             if (String.IsNullOrWhiteSpace(edNrWersji.Text))
             {
-                weryfikacjaDanych.SetError(edNrWersji, "Wartość wymagana !");
+                _weryfikacjaDanych.SetError(edNrWersji, "Wartość wymagana !");
                 wszystkiePolaWypelnione = false;
             }            
             if (String.IsNullOrWhiteSpace(edSciezkaDoWersji.Text))
             {
-                weryfikacjaDanych.SetError(edSciezkaDoWersji, "Wartość wymagana !");
+                _weryfikacjaDanych.SetError(edSciezkaDoWersji, "Wartość wymagana !");
                 wszystkiePolaWypelnione = false;
             }
             if (String.IsNullOrWhiteSpace(cbAplikacja.Text))
             {
-                weryfikacjaDanych.SetError(cbAplikacja, "Wartość wymagana !");
+                _weryfikacjaDanych.SetError(cbAplikacja, "Wartość wymagana !");
                 wszystkiePolaWypelnione = false;
             }            
             return wszystkiePolaWypelnione;
