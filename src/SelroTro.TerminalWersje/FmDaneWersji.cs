@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
-using SelroTro.Komponenty;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.Zwrotnica;
 
